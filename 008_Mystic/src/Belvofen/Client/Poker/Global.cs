@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using Belvofen.UICommon;
-using Belvofen.Utility;
-using Belvofen.Sockets;
+using Mystic.UICommon;
+using Mystic.Utility;
+using Mystic.Sockets;
 
-namespace Belvofen.Client.Poker
+namespace Mystic.Client.Poker
 {
     public static class Global
     {
@@ -63,8 +63,8 @@ namespace Belvofen.Client.Poker
         public static System.Drawing.Image GetCardBack()
         {
             // The card back art is one row of 84x118 tiles, so its width gives the tile count.
-            int width = BelvofenArt.Cards.cardbacks.Width / 84;
-            System.Drawing.Image[] images = Tools.BuildImagesFromMap(BelvofenArt.Cards.cardbacks, width, 1, 84, 118);
+            int width = MysticArt.Cards.cardbacks.Width / 84;
+            System.Drawing.Image[] images = Tools.BuildImagesFromMap(MysticArt.Cards.cardbacks, width, 1, 84, 118);
             // A missing or non-numeric ID falls back to 1, and an out-of-range index also gives
             // image 1.
             try { return images[Properties.Settings.Default.CardbackID.ToInt(1)]; }
@@ -112,7 +112,7 @@ namespace Belvofen.Client.Poker
         }
     }
 
-    public class PokerPacket : Packet, Belvofen.Sockets.Interfaces.IPacket
+    public class PokerPacket : Packet, Mystic.Sockets.Interfaces.IPacket
     {
         const string NetworkGameID = "96";
         public PokerPacket(string command, params string[] parameters)

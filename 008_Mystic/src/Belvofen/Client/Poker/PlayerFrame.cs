@@ -3,13 +3,13 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Belvofen.Client.Poker.Properties;
-using Belvofen.UICommon;
-using Belvofen.Utility;
+using Mystic.Client.Poker.Properties;
+using Mystic.UICommon;
+using Mystic.Utility;
 
 #endregion
 
-namespace Belvofen.Client.Poker
+namespace Mystic.Client.Poker
 {
     public class PlayerFrame : UserControl
     {

@@ -1,4 +1,4 @@
-using AxvcSLIDERCTLLib;
+using AxvcSLIDERCTL;
 using Mystic.Client.Poker.Controls;
 using Mystic.Client.Poker.Data;
 using Mystic.UICommon;

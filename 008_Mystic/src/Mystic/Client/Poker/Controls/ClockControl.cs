@@ -1,7 +1,7 @@
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using AxvcSLIDERCTLLib;
+using AxvcSLIDERCTL;
 
 namespace Mystic.Client.Poker.Controls
 {   
