@@ -130,7 +130,7 @@ namespace Mystic.Client.Poker
             {
                 // A packet starts with the separator, so Data[0] is empty. Limiting the split to 4
                 // pieces keeps any separators inside the parameters.
-                string[] Data = RawData.Split(Char.Parse(Tools.Chr(177)), 4);
+                string[] Data = RawData.Split(new char[] { Char.Parse(Tools.Chr(177)) }, 4);
                 ID = Data[1].ToString();
                 Command = Data[2].ToString();
                 Parameters = Data[3].ToString();
