@@ -35,7 +35,7 @@ namespace Mystic.Client.Poker
             if (i != -1)
             {
                 string[] trusted = new string[] { "mystic", "server", "hostuser", "pokah", "console", "seltatra", "admin", "news01", "ladder01" };
-                if (trusted.Contains(packet.Source.ToLower()))
+                if (trusted.Contains((packet.Source ?? string.Empty).ToLower()))
                     return;
 
                 packet.Parameters = packet.Parameters.Replace("<", "&lt;");
