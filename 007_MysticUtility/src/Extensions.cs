@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -11,12 +12,13 @@ namespace Mystic.Utility
     public static class Extensions
     {
         /// <summary>
-        /// "12" gives 12; text that is not a whole number gives defaultValue.
+        /// "12" and "1,500" (the server's and RegistrationDetail's N0 text) give 12 and 1500;
+        /// text that is not a whole number gives defaultValue.
         /// </summary>
         public static int ToInt(this string s, int defaultValue = 0)
         {
             int result;
-            return int.TryParse(s, out result) ? result : defaultValue;
+            return int.TryParse(s, NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out result) ? result : defaultValue;
         }
 
         /// <summary>

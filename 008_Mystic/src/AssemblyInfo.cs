@@ -20,3 +20,4 @@ using System;
 [assembly: Guid("CA1B13AB-B9D6-4531-A4A1-D81112BDE6FD")]
 [assembly: AssemblyVersion("1.0.10.4")]
 [assembly: AssemblyTitle("Poker Client")]
+[assembly: InternalsVisibleTo("Mystic.Tests")]
