@@ -15,6 +15,21 @@ namespace Mystic.Client.Poker.Properties
         }
 
         /// <summary>
+        /// Every setting is assigned its own value before a save, so each is written with it:
+        /// Mono writes a setting still at its default as an empty value, which it can't read back.
+        /// </summary>
+        public Settings()
+        {
+            SettingsSaving += (sender, e) =>
+            {
+                foreach (SettingsProperty property in Properties)
+                {
+                    this[property.Name] = this[property.Name];
+                }
+            };
+        }
+
+        /// <summary>
         /// The path of a custom deck image: four rows of thirteen 50x70 cards.
         /// </summary>
         [UserScopedSetting, DefaultSettingValue("")]

@@ -47,6 +47,8 @@ namespace Mystic.Client.Poker
             // A failure reading the saved position is ignored, leaving the designer position.
             try
             {
+                // Without a manual start position the saved location is not used.
+                this.StartPosition = FormStartPosition.Manual;
                 this.Top = Properties.Settings.Default.Top;
                 this.Left = Properties.Settings.Default.Left;
 
