@@ -32,6 +32,10 @@ namespace Mystic.Tests
 
         public TableFixture()
         {
+            // The table's timers marshal onto the UI thread with Invoke, each holding a pool thread
+            // while it waits; more threads from the start keep the socket's callbacks from queueing
+            // behind them.
+            ThreadPool.SetMinThreads(64, 64);
             listener.Start();
             ManualResetEvent ready = new ManualResetEvent(false);
             ui = new Thread(() =>

@@ -57,7 +57,8 @@ namespace Mystic.UICommon
             bool horizontal = angle % 180 == 0;
             bool fromFar = angle % 360 >= 180;
             int length = horizontal ? home.Width : home.Height;
-            int visible = (int)(length * shown);
+            // At least a pixel stays: Mono can't paint a double-buffered control of no size.
+            int visible = Math.Max(1, (int)(length * shown));
             Rectangle r = home;
             if (effect == Effect.Roll)
             {
