@@ -36,6 +36,8 @@ namespace Mystic.Tests
             // while it waits; more threads from the start keep the socket's callbacks from queueing
             // behind them.
             ThreadPool.SetMinThreads(64, 64);
+            // The program runs from its own folder, where tables/ is.
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             listener.Start();
             ManualResetEvent ready = new ManualResetEvent(false);
             ui = new Thread(() =>

@@ -30,43 +30,56 @@ namespace Mystic.UICommon
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
         }
 
-        public bool Border { get => _border; set { _border = value; Invalidate(); } }
-        public Color BorderColor { get => _borderColor; set { _borderColor = value; Invalidate(); } }
+        public bool Border { get => _border; set { _border = value; Changed(); } }
+        public Color BorderColor { get => _borderColor; set { _borderColor = value; Changed(); } }
         public Padding ContentPadding { get => Padding; set => Padding = value; }
-        public int CornerRadius { get => _cornerRadius; set { _cornerRadius = value; Invalidate(); } }
-        public Corner Corners { get => _corners; set { _corners = value; Invalidate(); } }
-        public bool Gradient { get => _gradient; set { _gradient = value; Invalidate(); } }
-        public Color GradientStart { get => _gradientStart; set { _gradientStart = value; Invalidate(); } }
-        public Color GradientEnd { get => _gradientEnd; set { _gradientEnd = value; Invalidate(); } }
-        public int GradientStartAlpha { get => _gradientStartAlpha; set { _gradientStartAlpha = value; Invalidate(); } }
-        public int GradientEndAlpha { get => _gradientEndAlpha; set { _gradientEndAlpha = value; Invalidate(); } }
-        public LinearGradientMode GradientMode { get => _gradientMode; set { _gradientMode = value; Invalidate(); } }
+        public int CornerRadius { get => _cornerRadius; set { _cornerRadius = value; Changed(); } }
+        public Corner Corners { get => _corners; set { _corners = value; Changed(); } }
+        public bool Gradient { get => _gradient; set { _gradient = value; Changed(); } }
+        public Color GradientStart { get => _gradientStart; set { _gradientStart = value; Changed(); } }
+        public Color GradientEnd { get => _gradientEnd; set { _gradientEnd = value; Changed(); } }
+        public int GradientStartAlpha { get => _gradientStartAlpha; set { _gradientStartAlpha = value; Changed(); } }
+        public int GradientEndAlpha { get => _gradientEndAlpha; set { _gradientEndAlpha = value; Changed(); } }
+        public LinearGradientMode GradientMode { get => _gradientMode; set { _gradientMode = value; Changed(); } }
         /// <summary>
         /// Where the end colour peaks, 0 to 1 along the gradient; 1 is a plain start-to-end blend.
         /// </summary>
-        public float GradientOffset { get => _gradientOffset; set { _gradientOffset = value; Invalidate(); } }
+        public float GradientOffset { get => _gradientOffset; set { _gradientOffset = value; Changed(); } }
         /// <summary>
         /// The size of one gradient tile; empty spans the whole panel.
         /// </summary>
-        public Size GradientSize { get => _gradientSize; set { _gradientSize = value; Invalidate(); } }
-        public WrapMode GradientWrapMode { get => _gradientWrapMode; set { _gradientWrapMode = value; Invalidate(); } }
-        public bool Grayscale { get => _grayscale; set { _grayscale = value; Invalidate(); } }
-        public bool Rounded { get => _rounded; set { _rounded = value; Invalidate(); } }
-        public Image Image { get => _image; set { _image = value; Invalidate(); } }
-        public Image Image2 { get => _image2; set { _image2 = value; Invalidate(); } }
-        public Image Image3 { get => _image3; set { _image3 = value; Invalidate(); } }
-        public int ImageAlpha { get => _imageAlpha; set { _imageAlpha = value; Invalidate(); } }
-        public int ImageAlpha2 { get => _imageAlpha2; set { _imageAlpha2 = value; Invalidate(); } }
-        public int ImageAlpha3 { get => _imageAlpha3; set { _imageAlpha3 = value; Invalidate(); } }
-        public Padding ImagePadding { get => _imagePadding; set { _imagePadding = value; Invalidate(); } }
-        public Padding ImagePadding2 { get => _imagePadding2; set { _imagePadding2 = value; Invalidate(); } }
-        public Padding ImagePadding3 { get => _imagePadding3; set { _imagePadding3 = value; Invalidate(); } }
-        public ImagePosition ImagePosition { get => _imagePosition; set { _imagePosition = value; Invalidate(); } }
-        public ImagePosition ImagePosition2 { get => _imagePosition2; set { _imagePosition2 = value; Invalidate(); } }
-        public ImagePosition ImagePosition3 { get => _imagePosition3; set { _imagePosition3 = value; Invalidate(); } }
-        public Size ImageSize { get => _imageSize; set { _imageSize = value; Invalidate(); } }
-        public Size ImageSize2 { get => _imageSize2; set { _imageSize2 = value; Invalidate(); } }
-        public Size ImageSize3 { get => _imageSize3; set { _imageSize3 = value; Invalidate(); } }
+        public Size GradientSize { get => _gradientSize; set { _gradientSize = value; Changed(); } }
+        public WrapMode GradientWrapMode { get => _gradientWrapMode; set { _gradientWrapMode = value; Changed(); } }
+        public bool Grayscale { get => _grayscale; set { _grayscale = value; Changed(); } }
+        public bool Rounded { get => _rounded; set { _rounded = value; Changed(); } }
+        public Image Image { get => _image; set { _image = value; Changed(); } }
+        public Image Image2 { get => _image2; set { _image2 = value; Changed(); } }
+        public Image Image3 { get => _image3; set { _image3 = value; Changed(); } }
+        public int ImageAlpha { get => _imageAlpha; set { _imageAlpha = value; Changed(); } }
+        public int ImageAlpha2 { get => _imageAlpha2; set { _imageAlpha2 = value; Changed(); } }
+        public int ImageAlpha3 { get => _imageAlpha3; set { _imageAlpha3 = value; Changed(); } }
+        public Padding ImagePadding { get => _imagePadding; set { _imagePadding = value; Changed(); } }
+        public Padding ImagePadding2 { get => _imagePadding2; set { _imagePadding2 = value; Changed(); } }
+        public Padding ImagePadding3 { get => _imagePadding3; set { _imagePadding3 = value; Changed(); } }
+        public ImagePosition ImagePosition { get => _imagePosition; set { _imagePosition = value; Changed(); } }
+        public ImagePosition ImagePosition2 { get => _imagePosition2; set { _imagePosition2 = value; Changed(); } }
+        public ImagePosition ImagePosition3 { get => _imagePosition3; set { _imagePosition3 = value; Changed(); } }
+        public Size ImageSize { get => _imageSize; set { _imageSize = value; Changed(); } }
+        public Size ImageSize2 { get => _imageSize2; set { _imageSize2 = value; Changed(); } }
+        public Size ImageSize3 { get => _imageSize3; set { _imageSize3 = value; Changed(); } }
+
+        /// <summary>
+        /// Repaints after a change. A change made on another thread (PlayerFrame pulses the alpha
+        /// from a timer) is repainted on the control's own thread: Mono's double buffering is not
+        /// safe to invalidate from two threads.
+        /// </summary>
+        private void Changed()
+        {
+            if (!InvokeRequired)
+                Invalidate();
+            else if (IsHandleCreated && !IsDisposed)
+                BeginInvoke((MethodInvoker)Invalidate);
+        }
 
         protected override void OnPaint(PaintEventArgs e)
         {

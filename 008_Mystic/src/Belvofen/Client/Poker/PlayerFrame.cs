@@ -441,7 +441,9 @@ namespace Mystic.Client.Poker
                 }
             }
 
-            Invalidate();
+            // Repainted on the UI thread: under Mono, invalidating a double-buffered control from
+            // the timer's thread corrupts its back buffer.
+            this.Invoke(() => Invalidate());
         }
 
         public void StopTimer()

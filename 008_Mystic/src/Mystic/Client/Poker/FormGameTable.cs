@@ -963,11 +963,11 @@ namespace Mystic.Client.Poker
                 {
                     try
                     {
-                        string tablesFolder = Path.GetFullPath(Environment.CurrentDirectory + "\\tables\\");
+                        string tablesFolder = Path.GetFullPath(Path.Combine(Environment.CurrentDirectory, "tables") + Path.DirectorySeparatorChar);
                         // GetFullPath resolves "..", so a name such as "..\x.png" ends outside the
                         // tables folder, fails the prefix check, and leaves the background
                         // unchanged.
-                        string tableImagePath = Path.GetFullPath(Environment.CurrentDirectory + "\\tables\\" + gameConfig[0]);
+                        string tableImagePath = Path.GetFullPath(Path.Combine(Environment.CurrentDirectory, "tables", gameConfig[0]));
 
                         if (tableImagePath.StartsWith(tablesFolder, StringComparison.OrdinalIgnoreCase))
                         {

@@ -71,7 +71,7 @@ namespace Mystic.Client.Poker
                 gridTableSettings.Rows.Add(new object[] { "Return Time Secs", GameConfig.ReturnTime});
                 try
                 {
-                    string path = System.Environment.CurrentDirectory + "\\" + @"tables\";
+                    string path = Path.Combine(System.Environment.CurrentDirectory, "tables");
 
                     string imageExtensions = "*.png|*.jpg";
 
