@@ -95,7 +95,7 @@ namespace Mystic.Tests
         }
 
         [Fact]
-        public void ADisconnectClosesTheTableWhichKeepsItsPositionForTheNextStart()
+        public void ADisconnectClosesTheTableWhichKeepsItsPositionForTheNextStartAndMendsItsSettings()
         {
             TcpListener listener = Listen();
             try
@@ -120,6 +120,13 @@ namespace Mystic.Tests
                     Assert.EndsWith("+120+60", Window("Mystic Poker"));
                 }
                 Assert.True(WaitFor(() => program.HasExited));
+
+                // A corrupt settings file is deleted at start, so the table still saves on closing.
+                File.WriteAllText(settings, "not a settings file");
+                Start();
+                listener.AcceptTcpClient().Close();
+                Assert.True(WaitFor(() => program.HasExited));
+                Assert.Contains("name=\"Left\"", File.ReadAllText(settings));
             }
             finally
             {

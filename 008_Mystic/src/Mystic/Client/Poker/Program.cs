@@ -49,6 +49,9 @@ namespace Mystic.Client.Poker
             try
             {
                 ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
+                // Reading a setting loads the file the settings use: under Mono that is not the
+                // file opened above, which Mono also reads only when a section is asked for.
+                int top = Properties.Settings.Default.Top;
             }
             catch (ConfigurationErrorsException confException)
             {
