@@ -11,6 +11,8 @@ using Mystic.Client.Poker;
 using Mystic.Utility;
 using Xunit;
 
+[assembly: TestCollectionOrderer("Mystic.Tests.TableLast", "Mystic.Tests")]
+
 namespace Mystic.Tests
 {
     [CollectionDefinition("Table")]
@@ -33,8 +35,8 @@ namespace Mystic.Tests
         public TableFixture()
         {
             // The table's timers marshal onto the UI thread with Invoke, each holding a pool thread
-            // while it waits; more threads from the start keep the socket's callbacks from queueing
-            // behind them.
+            // while it waits; more threads from the start keep the messages' time-outs from
+            // queueing behind them.
             ThreadPool.SetMinThreads(64, 64);
             // The program runs from its own folder, where tables/ is.
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
@@ -159,6 +161,21 @@ namespace Mystic.Tests
         public T OpenForm<T>() where T : Form
         {
             return Ui(() => Application.OpenForms.OfType<T>().FirstOrDefault());
+        }
+    }
+}
+
+namespace Mystic.Tests
+{
+    /// <summary>
+    /// Runs the table's collection last: once the table has closed, its timers go on marshalling
+    /// onto a UI thread that has ended, and the pool threads they hold are lost to later tests.
+    /// </summary>
+    public class TableLast : ITestCollectionOrderer
+    {
+        public IEnumerable<Xunit.Abstractions.ITestCollection> OrderTestCollections(IEnumerable<Xunit.Abstractions.ITestCollection> testCollections)
+        {
+            return testCollections.OrderBy(c => c.DisplayName == "Table" ? 1 : 0).ThenBy(c => c.DisplayName);
         }
     }
 }

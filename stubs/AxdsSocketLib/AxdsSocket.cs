@@ -7,6 +7,7 @@ using System;
 using System.ComponentModel;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace AxdsSocketLib
@@ -77,27 +78,35 @@ namespace AxdsSocketLib
             if (old != null) old.Close();
         }
 
+        /// <summary>
+        /// Connects and reads on a thread of its own, as the control did outside the program's
+        /// threads, so a busy thread pool never holds the data back.
+        /// </summary>
         private void Connect()
         {
             TcpClient tcp = new TcpClient();
             client = tcp;
             state = StateConnecting;
             string host = string.IsNullOrEmpty(RemoteDotAddr) ? RemoteHost : RemoteDotAddr;
-            try
-            {
-                tcp.BeginConnect(host, (ushort)RemotePort, result => Connected(tcp, result), null);
-            }
-            catch (System.Exception ex)
-            {
-                Failed(tcp, ex.Message);
-            }
+            int port = (ushort)RemotePort;
+            new Thread(() => Run(tcp, host, port)) { IsBackground = true, Name = "dsSocket" }.Start();
         }
 
-        private void Connected(TcpClient tcp, IAsyncResult result)
+        private void Run(TcpClient tcp, string host, int port)
         {
+            byte[] buffer = new byte[8192];
             try
             {
-                tcp.EndConnect(result);
+                tcp.Connect(host, port);
+                if (tcp != client) return;
+                state = StateConnected;
+                Post(() => eventMulticaster.Connect());
+                int count;
+                while ((count = tcp.GetStream().Read(buffer, 0, buffer.Length)) > 0)
+                {
+                    string data = Encoding.Default.GetString(buffer, 0, count);
+                    Post(() => eventMulticaster.Receive(ref data));
+                }
             }
             catch (System.Exception ex)
             {
@@ -105,37 +114,9 @@ namespace AxdsSocketLib
                 return;
             }
             if (tcp != client) return;
-            state = StateConnected;
-            Post(() => eventMulticaster.Connect());
-            Read(tcp, new byte[8192]);
-        }
-
-        private void Read(TcpClient tcp, byte[] buffer)
-        {
-            try
-            {
-                tcp.GetStream().BeginRead(buffer, 0, buffer.Length, result =>
-                {
-                    int count = 0;
-                    try { count = tcp.GetStream().EndRead(result); }
-                    catch (System.Exception) { }
-                    if (tcp != client) return;
-                    if (count == 0)
-                    {
-                        Close();
-                        short code = 0; string desc = "Connection closed by the remote host";
-                        Post(() => eventMulticaster.Close(ref code, ref desc));
-                        return;
-                    }
-                    string data = Encoding.Default.GetString(buffer, 0, count);
-                    Post(() => eventMulticaster.Receive(ref data));
-                    Read(tcp, buffer);
-                }, null);
-            }
-            catch (System.Exception ex)
-            {
-                Failed(tcp, ex.Message);
-            }
+            Close();
+            short code = 0; string desc = "Connection closed by the remote host";
+            Post(() => eventMulticaster.Close(ref code, ref desc));
         }
 
         private void Failed(TcpClient tcp, string message)

@@ -442,8 +442,9 @@ namespace Mystic.Client.Poker
             }
 
             // Repainted on the UI thread: under Mono, invalidating a double-buffered control from
-            // the timer's thread corrupts its back buffer.
-            this.Invoke(() => Invalidate());
+            // the timer's thread corrupts its back buffer. BeginInvoke leaves the timer's thread
+            // free, so a busy UI thread doesn't gather a waiting thread each tick.
+            if (IsHandleCreated) BeginInvoke(new Action(Invalidate));
         }
 
         public void StopTimer()
