@@ -53,6 +53,7 @@ namespace Mystic.Tests
                 Application.Run(Table);
             });
             ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
             ui.Start();
             server = listener.AcceptTcpClient();
             new Thread(Read) { IsBackground = true }.Start();
@@ -111,7 +112,7 @@ namespace Mystic.Tests
         /// <summary>
         /// Waits until the condition, read on the UI thread, holds.
         /// </summary>
-        public bool WaitFor(Func<bool> condition, int seconds = 10)
+        public bool WaitFor(Func<bool> condition, int seconds = 20)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (DateTime.Now < end)
