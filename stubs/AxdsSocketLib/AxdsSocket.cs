@@ -95,6 +95,7 @@ namespace AxdsSocketLib
         private void Run(TcpClient tcp, string host, int port)
         {
             byte[] buffer = new byte[8192];
+            string desc = "Connection closed by the remote host";
             try
             {
                 tcp.Connect(host, port);
@@ -110,12 +111,17 @@ namespace AxdsSocketLib
             }
             catch (System.Exception ex)
             {
-                Failed(tcp, ex.Message);
-                return;
+                // A failed connect is an exception; a connection that breaks later is a close.
+                if (state != StateConnected)
+                {
+                    Failed(tcp, ex.Message);
+                    return;
+                }
+                desc = ex.Message;
             }
             if (tcp != client) return;
             Close();
-            short code = 0; string desc = "Connection closed by the remote host";
+            short code = 0;
             Post(() => eventMulticaster.Close(ref code, ref desc));
         }
 
