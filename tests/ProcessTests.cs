@@ -53,13 +53,6 @@ namespace Mystic.Tests
             return listener;
         }
 
-        static void Send(TcpClient client, string command)
-        {
-            string separator = Mystic.Utility.Tools.Chr(177);
-            byte[] data = Encoding.Default.GetBytes(separator + "96" + separator + command + separator + separator + "\t");
-            client.GetStream().Write(data, 0, data.Length);
-        }
-
         static string Read(TcpClient client)
         {
             byte[] buffer = new byte[4096];
@@ -103,7 +96,7 @@ namespace Mystic.Tests
                 Start();
                 using (TcpClient client = listener.AcceptTcpClient())
                 {
-                    Send(client, "REQIDENT");
+                    TableFixture.Send(client, "REQIDENT");
                     Assert.Contains("MYIDENT", Read(client));
                 }
                 Assert.True(WaitFor(() => program.HasExited));
@@ -143,7 +136,7 @@ namespace Mystic.Tests
                 Start();
                 using (TcpClient client = listener.AcceptTcpClient())
                 {
-                    Send(client, "AUTOUP");
+                    TableFixture.Send(client, "AUTOUP");
                     Assert.Equal(0, client.GetStream().Read(new byte[16], 0, 16));
                     Assert.True(WaitFor(() => Window("SeltaTra Auto Update") != null));
                     Assert.True(WaitFor(() => Window("SeltaTra Auto Update") == null));

@@ -97,11 +97,16 @@ namespace Mystic.Tests
         /// </summary>
         public void Send(string line)
         {
+            Send(server, line);
+        }
+
+        public static void Send(TcpClient client, string line)
+        {
             int space = line.IndexOf(' ');
             string command = space < 0 ? line : line.Substring(0, space);
             string parameters = space < 0 ? "" : line.Substring(space + 1).Replace('|', Separator);
             byte[] data = Encoding.Default.GetBytes(Separator + "96" + Separator + command + Separator + parameters + Separator + "\t");
-            server.GetStream().Write(data, 0, data.Length);
+            client.GetStream().Write(data, 0, data.Length);
         }
 
         public T Ui<T>(Func<T> f)
