@@ -88,7 +88,7 @@ namespace Mystic.Tests
         }
 
         [Fact]
-        public void ADisconnectClosesTheTableWhichKeepsItsPositionForTheNextStartAndMendsItsSettings()
+        public void ADisconnectClosesTheTableWhichKeepsItsAndTheChatsPositionsForTheNextStartAndMendsItsSettings()
         {
             TcpListener listener = Listen();
             try
@@ -98,6 +98,10 @@ namespace Mystic.Tests
                 {
                     TableFixture.Send(client, "REQIDENT");
                     Assert.Contains("MYIDENT", Read(client));
+                    TableFixture.Send(client, "CHAT hello");
+                    Assert.True(WaitFor(() => Window("Game Messages") != null));
+                    Process.Start("xdotool", "search --name \"Game Messages\" windowmove 700 420 windowsize 350 240").WaitForExit();
+                    Assert.True(WaitFor(() => Window("Game Messages") == "350x240+700+420"));
                 }
                 Assert.True(WaitFor(() => program.HasExited));
                 string settings = Directory.GetFiles(home, "user.config", SearchOption.AllDirectories).Single();
@@ -111,6 +115,9 @@ namespace Mystic.Tests
                 {
                     Assert.True(WaitFor(() => Window("Mystic Poker") != null));
                     Assert.EndsWith("+120+60", Window("Mystic Poker"));
+                    TableFixture.Send(client, "CHAT hello");
+                    Assert.True(WaitFor(() => Window("Game Messages") != null));
+                    Assert.Equal("350x240+700+420", Window("Game Messages"));
                 }
                 Assert.True(WaitFor(() => program.HasExited));
 

@@ -1494,6 +1494,8 @@ namespace Mystic.Client.Poker
                 Properties.Settings.Default.Top = this.Top;
             }
 
+            // Mono raises no FormClosing on the forms a closing form owns, so the chat saves its bounds here.
+            _chatForm.Close();
             Properties.Settings.Default.Save();
         }
 
