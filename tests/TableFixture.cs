@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Mystic.Client.Poker;
@@ -93,7 +94,7 @@ namespace Mystic.Tests
         }
 
         /// <summary>
-        /// Sends "COMMAND p1|p2" to the client as one packet.
+        /// Sends "COMMAND p1|p2" to the client as one packet; a "\|" stays a literal '|'.
         /// </summary>
         public void Send(string line)
         {
@@ -104,7 +105,7 @@ namespace Mystic.Tests
         {
             int space = line.IndexOf(' ');
             string command = space < 0 ? line : line.Substring(0, space);
-            string parameters = space < 0 ? "" : line.Substring(space + 1).Replace('|', Separator);
+            string parameters = space < 0 ? "" : Regex.Replace(line.Substring(space + 1), @"\\?\|", m => m.Length == 1 ? Separator.ToString() : "|");
             byte[] data = Encoding.Default.GetBytes(Separator + "96" + Separator + command + Separator + parameters + Separator + "\t");
             client.GetStream().Write(data, 0, data.Length);
         }

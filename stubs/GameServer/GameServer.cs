@@ -1,12 +1,13 @@
 // Stand-in for the poker game server. It computes nothing of the game: it listens on 127.0.0.1
 // (port 2777, Global.GamePort, unless the first argument gives another), prints each packet the
 // client sends as one line "COMMAND p1|p2", and sends each line typed on its standard input to
-// the client as one packet, '|' standing for the Chr(177) that separates the parameters. When
-// its input ends it closes the connection and exits.
+// the client as one packet, '|' standing for the Chr(177) that separates the parameters and "\|"
+// for a literal '|' inside one parameter. When its input ends it closes the connection and exits.
 using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 namespace GameServerStandIn
@@ -39,13 +40,14 @@ namespace GameServerStandIn
         }
 
         /// <summary>
-        /// "COMMAND p1|p2" becomes Chr(177) 96 Chr(177) COMMAND Chr(177) p1 Chr(177) p2 Chr(177) tab.
+        /// "COMMAND p1|p2" becomes Chr(177) 96 Chr(177) COMMAND Chr(177) p1 Chr(177) p2 Chr(177) tab;
+        /// a "\|" stays a literal '|'.
         /// </summary>
         static string ToWire(string line)
         {
             int space = line.IndexOf(' ');
             string command = space < 0 ? line : line.Substring(0, space);
-            string parameters = space < 0 ? "" : line.Substring(space + 1).Replace('|', Separator);
+            string parameters = space < 0 ? "" : Regex.Replace(line.Substring(space + 1), @"\\?\|", m => m.Length == 1 ? Separator.ToString() : "|");
             return Separator + "96" + Separator + command + Separator + parameters + Separator + "\t";
         }
 
