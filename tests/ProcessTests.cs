@@ -83,8 +83,13 @@ namespace Mystic.Tests
         [Fact]
         public void WithNoServerTheTableSaysSoAndCloses()
         {
+            DateTime started = DateTime.Now;
             Start();
+            Assert.True(WaitFor(() => Window("Unable to connect to Poker Server.  The table will now close.") != null));
             Assert.True(WaitFor(() => program.HasExited));
+            // A clean close, after the message's four seconds, and not a crash.
+            Assert.Equal(0, program.ExitCode);
+            Assert.True(DateTime.Now - started >= TimeSpan.FromSeconds(4));
         }
 
         [Fact]
