@@ -233,7 +233,9 @@ namespace Mystic.UICommon
         /// </summary>
         private Size GetMinimumSize(string text, Font font)
         {
-            Graphics g = CreateGraphics();
+            // The screen's graphics, not CreateGraphics(): that would make the handle, and under
+            // Mono a child whose handle is made before its form's stays off the form when shown.
+            Graphics g = Graphics.FromHwnd(IntPtr.Zero);
             return new Size(
                 (int)g.MeasureString(text, font).Width,
                 TitleBarRectangle.Height * 2
