@@ -134,7 +134,7 @@ namespace Mystic.Client.Poker
             if (packet.Params().Count == 1)
                 Game.ProcessClock(packet.Parameters.Split(new char[]{'~'}));
             else
-                Game.ProcessClock(packet.Parameters.Split(new char[]{'~'}), packet.Params()[1]);
+                Game.ProcessClock(packet.Params()[0].Split(new char[]{'~'}), packet.Params()[1]);
         }
 
         public void command_clockcolor(PokerPacket packet)
@@ -147,7 +147,7 @@ namespace Mystic.Client.Poker
             if (packet.Params().Count == 1)
                 Game.ProcessClockPause(packet.Parameters.Split(new char[]{'~'}));
             else
-                Game.ProcessClockPause(packet.Parameters.Split(new char[]{'~'}), packet.Params()[1]);
+                Game.ProcessClockPause(packet.Params()[0].Split(new char[]{'~'}), packet.Params()[1]);
         }
 
         public void command_dchat(PokerPacket packet)
