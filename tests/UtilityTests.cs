@@ -65,6 +65,14 @@ namespace Mystic.Tests
             Assert.Equal("10C", Tools.GetStringFromCardIndex(9));
             Assert.Equal("AC", Tools.GetStringFromCardIndex(13));
             Assert.Equal("2D", Tools.GetStringFromCardIndex(14));
+            Assert.Equal("10\u2660", Tools.ConsoleSuit(Tools.GetStringFromCardIndex(48)));
+        }
+
+        [Fact]
+        public void GetRandomNumberIncludesMaxAndNothingAbove()
+        {
+            for (int i = 0; i < 50; i++)
+                Assert.InRange(Tools.GetRandomNumber(5, 6), 5, 6);
         }
 
         [Fact]

@@ -94,7 +94,8 @@ namespace Mystic.Utility
         #region General - Strings
 
         /// <summary>
-        /// Build a list item from a list of parameters, uses the vb6 seperator
+        /// Build a list item from a list of parameters, uses the vb6 seperator. A string as the
+        /// first of several values binds to the delimiter overload instead; pass it as (object).
         /// </summary>
         /// <param name="items"></param>
         /// <returns></returns>
@@ -195,16 +196,16 @@ namespace Mystic.Utility
             string diamond = "♦"; // d
             string heart = "♥"; // h
 
-            // Only upper case suit letters match, and only the first character of the value is
-            // kept as the rank, so "10S" becomes "1♠". Any other ending returns null.
+            // Only upper case suit letters match, and everything before the suit letter is kept
+            // as the rank, so "10S" becomes "10♠". Any other ending returns null.
             if (Value.EndsWith("S")) // spade
-                return Value.Substring(0, 1) + spade;
+                return Value.Substring(0, Value.Length - 1) + spade;
             else if (Value.EndsWith("C")) //club
-                return Value.Substring(0, 1) + club;
+                return Value.Substring(0, Value.Length - 1) + club;
             else if (Value.EndsWith("D")) //diamond
-                return Value.Substring(0, 1) + diamond;
+                return Value.Substring(0, Value.Length - 1) + diamond;
             else if (Value.EndsWith("H")) // heart
-                return Value.Substring(0, 1) + heart;
+                return Value.Substring(0, Value.Length - 1) + heart;
             else
                 return null;
         }
@@ -309,16 +310,16 @@ namespace Mystic.Utility
 
 
         /// <summary>
-        /// Returns a random number using Guid, taken from max consecutive numbers starting at min.
+        /// Returns a random number using Guid, from min to max, both included.
         /// </summary>
         /// <param name="min"></param>
         /// <param name="max"></param>
         /// <returns></returns>
         public static int GetRandomNumber(int min, int max)
         {
-            // The second argument of Enumerable.Range is a count, not an upper bound, so (1, 6)
-            // picks from 1 to 6 and (5, 10) picks from 5 to 14.
-            IEnumerable<int> range = Enumerable.Range(min, max);
+            // The second argument of Enumerable.Range is a count, so (1, 6) picks from 1 to 6 and
+            // (5, 10) from 5 to 10.
+            IEnumerable<int> range = Enumerable.Range(min, max - min + 1);
 
             //Get 1 value (~a random number)
             int result = (int)range.OrderBy(s => Guid.NewGuid()).First();
