@@ -61,9 +61,17 @@ namespace Mystic.Tests
             panel.Mouse(MouseButtons.Left, 140, 120);
             Assert.Equal(new Point(80, 70), panel.Location);
 
+            // By default the grip at the bottom right resizes it.
+            panel.Mouse(MouseButtons.Left, 295, 145);
+            panel.Mouse(MouseButtons.Left, 305, 165);
+            Assert.Equal(new Size(310, 170), panel.Size);
+
+            bool released = false;
+            panel.MouseUp += (s, e) => released = true;
             panel.Visible = true;
             panel.Mouse(MouseButtons.Left, panel.Width - 10, 5, up: true);
             Assert.False(panel.Visible);
+            Assert.True(released);
         }
     }
 }

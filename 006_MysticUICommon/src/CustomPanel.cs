@@ -30,9 +30,10 @@ namespace Mystic.UICommon
             DoubleBuffered = true;
 
             Moveable = true;
+            Resizable = true;
 
-            // Setting Size before Text or Font are assigned means _minimumSize is still empty
-            // here, so resizing is unbounded until one of them is set.
+            // Setting Size before HeaderText or Font are assigned means _minimumSize is still
+            // empty here, so resizing is unbounded until one of them is set.
             Size = new Size(300, 150);
 
             TitleBarColor = SystemColors.ActiveCaption;
@@ -130,10 +131,10 @@ namespace Mystic.UICommon
             set
             {
                 base.Text = value;
-                // The minimum resize size tracks the measured width of Text (not HeaderText) in
+                // The minimum resize size tracks the measured width of the drawn HeaderText in
                 // the current Font, and twice the title bar height; any change to either must
-                // recompute it here.
-                _minimumSize = GetMinimumSize(Text, Font);
+                // recompute it.
+                _minimumSize = GetMinimumSize(HeaderText, Font);
             }
         }
 
@@ -148,7 +149,7 @@ namespace Mystic.UICommon
                 base.Font = value;
                 // Recomputed because both the text width and the title bar height derived from
                 // Font.Height change with the font.
-                _minimumSize = GetMinimumSize(Text, Font);
+                _minimumSize = GetMinimumSize(HeaderText, Font);
             }
         }
 
@@ -162,6 +163,7 @@ namespace Mystic.UICommon
             set
             {
                 _headerText = value;
+                _minimumSize = GetMinimumSize(HeaderText, Font);
             }
         }
 
@@ -235,11 +237,11 @@ namespace Mystic.UICommon
         {
             // The screen's graphics, not CreateGraphics(): that would make the handle, and under
             // Mono a child whose handle is made before its form's stays off the form when shown.
-            Graphics g = Graphics.FromHwnd(IntPtr.Zero);
-            return new Size(
-                (int)g.MeasureString(text, font).Width,
-                TitleBarRectangle.Height * 2
-            );
+            using (Graphics g = Graphics.FromHwnd(IntPtr.Zero))
+                return new Size(
+                    (int)g.MeasureString(text, font).Width,
+                    TitleBarRectangle.Height * 2
+                );
         }
 
         /// <summary>
@@ -250,10 +252,11 @@ namespace Mystic.UICommon
         {
             // Get graphics from paint event args
             Graphics g = e.Graphics;
-            g.FillRectangle(
-                new SolidBrush(BackColor),
-                ClientRectangle
-            );
+            using (SolidBrush back = new SolidBrush(BackColor))
+                g.FillRectangle(
+                    back,
+                    ClientRectangle
+                );
             // Draw background
             using (
                 LinearGradientBrush b = new LinearGradientBrush(
@@ -282,15 +285,16 @@ namespace Mystic.UICommon
                 );
 
             // Draw text
-            g.DrawString(
-                HeaderText,
-                Font,
-                new SolidBrush(HeaderTextColor),
-                new Point(
-                    ClientRectangle.X + (int)(ClientRectangle.Width / 2 - g.MeasureString(HeaderText, Font).Width / 2),
-                    ClientRectangle.Y + TitleBarRectangle.Height / 2 - Font.Height / 2
-                )
-            );
+            using (SolidBrush text = new SolidBrush(HeaderTextColor))
+                g.DrawString(
+                    HeaderText,
+                    Font,
+                    text,
+                    new Point(
+                        ClientRectangle.X + (int)(ClientRectangle.Width / 2 - g.MeasureString(HeaderText, Font).Width / 2),
+                        ClientRectangle.Y + TitleBarRectangle.Height / 2 - Font.Height / 2
+                    )
+                );
 
             // Draw resize handle
             base.OnPaint(e);
@@ -337,6 +341,7 @@ namespace Mystic.UICommon
             {
                 Visible = false;
             }
+            base.OnMouseUp(e);
         }
 
         /// <summary>
@@ -347,7 +352,7 @@ namespace Mystic.UICommon
         /// <param name="e"></param>
         protected override void OnMouseMove(MouseEventArgs e)
         {
-            if (Moveable)
+            if (Moveable || Resizable)
             {
                 // Start of moving (dragging) the form around.
                 if (e.Button == MouseButtons.Left)
@@ -356,7 +361,7 @@ namespace Mystic.UICommon
                     if (!_clickLocation.HasValue)
                     {
                         // Check the title bar first
-                        if (TitleBarRectangle.Contains(e.Location))
+                        if (TitleBarRectangle.Contains(e.Location) && Moveable)
                             _moveMode = MoveMode.Form;
                         // Check the resize handle
                         else if (ResizeHandleRectangle.Contains(e.Location) && Resizable)
@@ -417,7 +422,8 @@ namespace Mystic.UICommon
                     _clickLocation = null;
                 }
             }
-            // Runs whether or not the panel is moveable so MouseMove handlers still fire.
+            // Runs whether or not the panel is moveable or resizable so MouseMove handlers still
+            // fire.
             base.OnMouseMove(e);
         }
 
