@@ -53,11 +53,19 @@ namespace Mystic.ComProxy
             {
                 if (_process != null)
                 {
-                    _process.Kill();
-                    _process.CloseMainWindow();
-                    // Releases the process handle. The field still holds the closed Process
-                    // object.
-                    _process.Close();
+                    // Kill and CloseMainWindow throw once the game has exited, on its own or
+                    // from the Kill, so the handle is released in any case.
+                    try
+                    {
+                        _process.Kill();
+                        _process.CloseMainWindow();
+                    }
+                    finally
+                    {
+                        // Releases the process handle. The field still holds the closed Process
+                        // object.
+                        _process.Close();
+                    }
                 }
                 else
                 {
