@@ -194,11 +194,11 @@ namespace Mystic.Sockets
                 {
                     RaiseClosed();
                     _socket.Close();
-                    return;
                 }
                 catch (Exception)
                 {
                 }
+                return;
             }
             try
             {
