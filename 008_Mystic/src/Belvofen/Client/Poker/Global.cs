@@ -53,8 +53,8 @@ namespace Mystic.Client.Poker
         {
             try
             {
-                Bitmap map = (Bitmap)Bitmap.FromFile(Properties.Settings.Default.CustomCardDeck);
-                _customCards = Tools.BuildImagesFromMap(map, 13, 4, 50, 70);
+                using (Bitmap map = (Bitmap)Bitmap.FromFile(Properties.Settings.Default.CustomCardDeck))
+                    _customCards = Tools.BuildImagesFromMap(map, 13, 4, 50, 70);
                 return true;
             }
             catch (Exception) { return false; }
@@ -82,9 +82,10 @@ namespace Mystic.Client.Poker
                         _CustomDeckCurrent = Properties.Settings.Default.CustomCardDeck;
                     else
                     {
-                        // The failed path is not recorded, so the next call tries the load again;
-                        // the one-slot array only keeps the field non-null.
+                        // The loaded path is forgotten, so the next call tries the load again even
+                        // for the same path; the one-slot array only keeps the field non-null.
                         _customCards = new System.Drawing.Bitmap[1];
+                        _CustomDeckCurrent = null;
                         return Tools.GetResourceImage(cardIndex, Properties.Settings.Default.EnableGreenBlueCards);
                     }
                 // Custom deck slots are shifted against the built-in numbering: 13, 26, 39 and 52

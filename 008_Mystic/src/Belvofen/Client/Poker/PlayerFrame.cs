@@ -91,6 +91,8 @@ namespace Mystic.Client.Poker
             OverrideTurnColor = Color.Red;
             OverrideFontColor = Color.White;
             _timer.Elapsed += _timer_Elapsed;
+            // Ticks run on the UI thread, in order with StopTimer and the reset it is followed by.
+            _timer.SynchronizingObject = this;
         }
         
         public Color OverrideColor { get; set; }
@@ -297,10 +299,10 @@ namespace Mystic.Client.Poker
         /// </summary>
         private void FadeLabel(Label l)
         {
+            if (IsFading) return;
             var timer = new System.Timers.Timer { Interval = 40, Enabled = true };
             var alpha = 5;
             var direction = 5;
-            if (IsFading) return;
             IsFading = true;
             timer.Elapsed += (s, e) =>
             {
@@ -352,7 +354,7 @@ namespace Mystic.Client.Poker
         /// </summary>
         public void DownloadToon(bool ForceDownload = false)
         {
-            if (_playerName == String.Empty || (!ForceDownload && _toonDownloaded))
+            if (String.IsNullOrEmpty(_playerName) || (!ForceDownload && _toonDownloaded))
             {
                 //Already attempted download
             }
@@ -416,6 +418,8 @@ namespace Mystic.Client.Poker
         /// </summary>
         void _timer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
+            // A tick queued before StopTimer leaves the reset alpha alone.
+            if (!_timer.Enabled) return;
             if (increasingAlpha)
             {
                 if (225 <= highlightAlphaBottom)
@@ -441,9 +445,9 @@ namespace Mystic.Client.Poker
                 }
             }
 
-            // Repainted on the UI thread: under Mono, invalidating a double-buffered control from
-            // the timer's thread corrupts its back buffer. BeginInvoke leaves the timer's thread
-            // free, so a busy UI thread doesn't gather a waiting thread each tick.
+            // Repainted after the tick: under Mono, invalidating a double-buffered control from
+            // another thread corrupts its back buffer, and a tick raised before the handle exists
+            // runs on the timer's thread.
             if (IsHandleCreated) BeginInvoke(new Action(Invalidate));
         }
 
@@ -1095,6 +1099,7 @@ namespace Mystic.Client.Poker
             {
                 components.Dispose();
             }
+            if (disposing) _timer.Dispose();
             base.Dispose(disposing);
         }
 

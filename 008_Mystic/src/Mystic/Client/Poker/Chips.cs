@@ -144,7 +144,7 @@ namespace Mystic.Client.Poker
                 // the current culture's group separators.
                 if (Value > 0)
                 {
-                    if (this._isPostHand) TextRenderer.DrawText(gfx, "+" + Value.ToString("N0"), new Font("Rockwell Condensed", this.Font.Size + 6, FontStyle.Bold), new Point(20, Height / 2), Color.White, Color.Transparent, TextFormatFlags.EndEllipsis | TextFormatFlags.VerticalCenter);
+                    if (this._isPostHand) using (Font large = new Font("Rockwell Condensed", this.Font.Size + 6, FontStyle.Bold)) TextRenderer.DrawText(gfx, "+" + Value.ToString("N0"), large, new Point(20, Height / 2), Color.White, Color.Transparent, TextFormatFlags.EndEllipsis | TextFormatFlags.VerticalCenter);
                     else TextRenderer.DrawText(gfx, Value.ToString("N0"), this.Font, new Point(20, Height / 2), Color.White, Color.Transparent, TextFormatFlags.EndEllipsis | TextFormatFlags.VerticalCenter);
                 }
 
@@ -152,7 +152,7 @@ namespace Mystic.Client.Poker
                 // follows computes the same size and does not resize again.
                 this.Height = (distance * ret.Count) + ChipHeight;
                 // Width is the 17 px chip, a 10 px gap, and the measured text.
-                if (this._isPostHand) this.Width = 17 + 10 + (int)gfx.MeasureString("+" + Value.ToString("N0"), new Font("Rockwell Condensed", this.Font.Size + 6, FontStyle.Bold)).ToSize().Width;
+                if (this._isPostHand) using (Font large = new Font("Rockwell Condensed", this.Font.Size + 6, FontStyle.Bold)) this.Width = 17 + 10 + (int)gfx.MeasureString("+" + Value.ToString("N0"), large).ToSize().Width;
                 else this.Width = 17 + 10 + (int)gfx.MeasureString(Value.ToString("N0"), this.Font).ToSize().Width;
             }
             catch (Exception) { }
@@ -183,7 +183,7 @@ namespace Mystic.Client.Poker
             this.IsPostHand = true;
             ShowStack.RaiseEvent(this, null);
             this.Invalidate();
-            // System.Timers.Timer raises Elapsed on a thread-pool thread. It is stopped on the
+            // System.Timers.Timer raises Elapsed on a thread-pool thread. It is disposed on the
             // first tick, so it fires once.
             var timer = new System.Timers.Timer { Interval = 4000, Enabled = true };
             timer.Elapsed += (s, e) =>
@@ -191,7 +191,7 @@ namespace Mystic.Client.Poker
                 try
                 {
                     this._isPostHand = false;
-                    timer.Stop();
+                    timer.Dispose();
                     // HideStack goes through Extensions.Invoke with this control rather than being
                     // raised on the timer thread.
                     Mystic.Utility.Extensions.Invoke(this, (Action)delegate

@@ -1047,8 +1047,8 @@ namespace Mystic.Client.Poker
 
         private void buttonPreferences_Click(object sender, EventArgs e)
         {
-            formPreferences fp = new formPreferences() { FadeIn = true };
-            fp.ShowDialog(this);
+            using (formPreferences fp = new formPreferences() { FadeIn = true })
+                fp.ShowDialog(this);
         }
 
         internal void ProcessBoardState(string[] boardCards)
@@ -1268,7 +1268,7 @@ namespace Mystic.Client.Poker
         internal void ProcessBalance(List<string> list)
         {
             Global.MyChipBalance = list[0].ToInt(0).ToString("N0");
-            Global.MyRank = list[0].ToInt(0);
+            Global.MyRank = list[1].ToInt(0);
         }
 
         /// <summary>
@@ -1472,7 +1472,8 @@ namespace Mystic.Client.Poker
                     if (AllowedKeyRelay(e.KeyChar.ToString()))
                     {
                         _chatForm.textBoxMessage.Focus();
-                        SendKeys.Send(e.KeyChar.ToString());
+                        // Braces keep SendKeys' own symbols, such as '%' and '(', as the typed character.
+                        SendKeys.Send(Regex.Replace(e.KeyChar.ToString(), @"[+^%~(){}\[\]]", "{$0}"));
                     }
                     e.Handled = true;
                 }

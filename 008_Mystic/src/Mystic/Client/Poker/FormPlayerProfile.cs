@@ -47,7 +47,7 @@ namespace Mystic.Client.Poker
         /// <summary>
         /// Required designer variable.
         /// </summary>
-        private IContainer components = null;
+        private IContainer components = new Container();
 
         /// <summary>
         /// The local profile.
@@ -191,8 +191,8 @@ namespace Mystic.Client.Poker
             foreach (Achievement a in achievements.GetAchievements(achievementBits))
             {
                 // One tooltip is made per achievement image and is reached only through that
-                // image's hover handler.
-                ToolTip tooltip = new ToolTip();
+                // image's hover handler; the form's components dispose of it.
+                ToolTip tooltip = new ToolTip(this.components);
                 AchievementImage pb = new AchievementImage
                 {
                     Visible = true,

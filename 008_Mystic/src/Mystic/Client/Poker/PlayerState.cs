@@ -98,14 +98,14 @@ namespace Mystic.Client.Poker
         /// The state items.
         /// </param>
         /// <exception cref="System.ArgumentException">
-        /// Player State Contains Wrong Number of Items (Expected >= 8)
+        /// Player State Contains Wrong Number of Items (Expected >= 10)
         /// </exception>
         public PlayerState(string[] stateItems)
         {
-            // A message with fewer than nine items is rejected before any property is assigned.
-            if (stateItems.Length < 9)
+            // A message with fewer than ten items is rejected before any property is assigned.
+            if (stateItems.Length < 10)
             {
-                throw new ArgumentException("Player State Contains Wrong Number of Items (Expected >= 8)");
+                throw new ArgumentException("Player State Contains Wrong Number of Items (Expected >= 10)");
             }
 
             // Items 0 through 9 form the fixed part of the message. Any hole cards follow from

@@ -88,6 +88,7 @@ namespace Mystic.Client.Poker
                         {
                             fileWatcher.WaitForChanged(WatcherChangeTypes.Deleted);
                         }
+                        fileWatcher.Dispose();
                     }
                 }
             }

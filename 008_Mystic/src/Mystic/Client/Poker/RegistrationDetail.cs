@@ -172,7 +172,8 @@ namespace Mystic.Client.Poker
         /// Packs the settings into one '~'-separated string, and the argument order is the field
         /// layout. The tournament form carries the extra tournament fields and no TableNumber,
         /// while the sit-and-go form ends with TableNumber and ReturnTime. ExtractNumbers strips
-        /// display formatting, such as " Seconds", from the decorated values.
+        /// display formatting from the decorated values; the turn time is sent as its number, 0
+        /// for none.
         /// </summary>
         public string GetState(bool isTournament = false)
         {
@@ -182,7 +183,7 @@ namespace Mystic.Client.Poker
                                         RequiredPlayers.ExtractNumbers(),
                                         StartingChips.ExtractNumbers(),
                                         BlindRoundDuration.ExtractNumbers(),
-                                        AllowedActionTime.ExtractNumbers(),
+                                        _allowedActionTime.ToInt().ToString(),
                                         Progressives,
                                         PassholdersOnly,
                                         TableTheme,
@@ -211,7 +212,7 @@ namespace Mystic.Client.Poker
                                         RequiredPlayers.ExtractNumbers(),
                                         StartingChips.ExtractNumbers(),
                                         BlindRoundDuration.ExtractNumbers(),
-                                        AllowedActionTime.ExtractNumbers(),
+                                        _allowedActionTime.ToInt().ToString(),
                                         Progressives,
                                         PassholdersOnly,
                                         TableTheme,

@@ -11,6 +11,7 @@ namespace Mystic.Client.Poker
         private const int SET_FEATURE_ON_PROCESS = 0x00000002;
 
         private int _requiredViewingTime = 0;
+        private System.Timers.Timer _countDownTimer;
 
         [DllImport("urlmon.dll")]
         [return: MarshalAs(UnmanagedType.Error)]
@@ -55,8 +56,10 @@ namespace Mystic.Client.Poker
                 _requiredViewingTime = value;
                 if (value > 0)
                 {
+                    // A countdown already running gives way to the new one.
+                    if (_countDownTimer != null) _countDownTimer.Dispose();
                     int elapsedSeconds = 0;
-                    System.Timers.Timer countDownTimer = new System.Timers.Timer()
+                    System.Timers.Timer countDownTimer = _countDownTimer = new System.Timers.Timer()
                     {
                         Interval = 1000,
                         Enabled = true
@@ -109,6 +112,7 @@ namespace Mystic.Client.Poker
                 {
                     components.Dispose();
                 }
+                if (_countDownTimer != null) _countDownTimer.Dispose();
             }
             base.Dispose(disposing);
         }

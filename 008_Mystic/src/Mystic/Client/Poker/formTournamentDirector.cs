@@ -69,6 +69,9 @@ namespace Mystic.Client.Poker
                 gridTableSettings.Rows.Add(new object[] { "Advertise Initial Secs", GameConfig.AdvertiseInitialSeconds});
                 gridTableSettings.Rows.Add(new object[] { "Advertise Interval Secs", GameConfig.AdvertiseIntervalSeconds});
                 gridTableSettings.Rows.Add(new object[] { "Return Time Secs", GameConfig.ReturnTime});
+                // Added before the files are listed, so without a tables folder the row stays as
+                // text and the rows after it keep their indexes.
+                gridTableSettings.Rows.Add(new object[] { "Table Background", GameConfig.TableTheme});
                 try
                 {
                     string path = Path.Combine(System.Environment.CurrentDirectory, "tables");
@@ -91,7 +94,6 @@ namespace Mystic.Client.Poker
                     // If TableTheme is not among the file names, the combo cell raises DataError,
                     // which gridTableSettings_DataError cancels.
                     combo.Value = GameConfig.TableTheme;
-                    gridTableSettings.Rows.Add(new object[] { "Table Background", GameConfig.TableTheme});
                     // Rows.Add builds text cells from the column template, so the Value cell of
                     // this one row is swapped for the combo afterwards.
                     gridTableSettings.Rows[gridTableSettings.Rows.Count - 1].Cells[1] = combo;
