@@ -118,11 +118,10 @@ namespace Mystic.Tests
                 Start();
                 using (TcpClient client = listener.AcceptTcpClient())
                 {
-                    Assert.True(WaitFor(() => Window("Mystic Poker") != null));
-                    Assert.EndsWith("+120+60", Window("Mystic Poker"));
+                    // Under Mono a window may show at its designed bounds before it takes the saved ones.
+                    Assert.True(WaitFor(() => (Window("Mystic Poker") ?? "").EndsWith("+120+60")), Window("Mystic Poker"));
                     TableFixture.Send(client, "CHAT hello");
-                    Assert.True(WaitFor(() => Window("Game Messages") != null));
-                    Assert.Equal("350x240+700+420", Window("Game Messages"));
+                    Assert.True(WaitFor(() => Window("Game Messages") == "350x240+700+420"), Window("Game Messages"));
                 }
                 Assert.True(WaitFor(() => program.HasExited));
 
