@@ -322,8 +322,8 @@ namespace Mystic.Client.Poker
 
         public void command_sbits(PokerPacket packet)
         {
-            int lockPosition = Convert.ToInt32(packet.Params()[0]);
-            Game.SetSeatMes(lockPosition);
+            int visibleBits = Convert.ToInt32(packet.Params()[0]);
+            Game.SetSeatMes(visibleBits);
         }
 
         public void command_sboff(PokerPacket packet)
@@ -402,8 +402,8 @@ namespace Mystic.Client.Poker
 
         public void command_vbits(PokerPacket packet)
         {
-            int lockPosition = packet.Params()[0].ToInt();
-            Game.ProcessVisiblePositions(lockPosition, false);
+            int visibleBits = packet.Params()[0].ToInt();
+            Game.ProcessVisiblePositions(visibleBits, false);
         }
 
         public void command_warn(PokerPacket packet)

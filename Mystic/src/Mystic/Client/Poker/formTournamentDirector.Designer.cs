@@ -533,7 +533,7 @@ namespace Mystic.Client.Poker
             this.Activated += new System.EventHandler(this.formTournamentDirector_Activated);
             this.Deactivate += new System.EventHandler(this.formTournamentDirector_Deactivate);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.formTournamentDirector_FormClosing);
-            this.Load += new System.EventHandler(this.formGameController_Load);
+            this.Load += new System.EventHandler(this.formTournamentDirector_Load);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.formTournamentDirector_Paint);
             ((System.ComponentModel.ISupportInitialize)(this.gridTables)).EndInit();
             this.flowLayoutPanel1.ResumeLayout(false);

@@ -39,7 +39,7 @@ namespace Mystic.Client.Poker
             InitializeComponent();
         }
 
-        private void formGameController_Load(object sender, EventArgs e)
+        private void formTournamentDirector_Load(object sender, EventArgs e)
         {
         }
 
@@ -347,13 +347,13 @@ namespace Mystic.Client.Poker
         private void ProcessUserList(string[] users)
         {
             listViewUsers.Items.Clear();
-            string blah;
+            string table;
             foreach (string u in users)
             {
                 if (u.Length == 0) continue;
-                blah = u.Split('|')[2];
-                if (blah.ToInt(0) < 1) blah = "?";
-                listViewUsers.Items.Add(new ListViewItem(new string[] { u.Split('|')[0], u.Split('|')[1], blah}));
+                table = u.Split('|')[2];
+                if (table.ToInt(0) < 1) table = "?";
+                listViewUsers.Items.Add(new ListViewItem(new string[] { u.Split('|')[0], u.Split('|')[1], table}));
 
                
             }
