@@ -78,11 +78,11 @@ namespace Mystic.Sockets
             try
             {
                 String[] RawParts = RawData.Split( char.Parse(Tools.Chr(PrimarySeparator)));
-                ID = RawParts[0].ToString();
-                Source = RawParts[1].ToString();
-                Command = RawParts[2].ToString();
-                Channel = RawParts[3].ToString();
-                Parameters = RawParts[4].ToString();
+                ID = RawParts[0];
+                Source = RawParts[1];
+                Command = RawParts[2];
+                Channel = RawParts[3];
+                Parameters = RawParts[4];
             }
             catch (Exception)
             {
@@ -98,8 +98,7 @@ namespace Mystic.Sockets
             // Returns null, not an empty list, when Parameters is blank. A null Parameters throws
             // here.
             if (Parameters.Trim().Length == 0) return null;
-            List<String> Items = new List<String>(Parameters.Split(char.Parse(Tools.Chr(ParameterSeparator))));
-            return Items;
+            return new List<String>(Parameters.Split(char.Parse(Tools.Chr(ParameterSeparator))));
         }
 
 

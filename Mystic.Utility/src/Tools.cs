@@ -322,9 +322,7 @@ namespace Mystic.Utility
             IEnumerable<int> range = Enumerable.Range(min, max - min + 1);
 
             //Get 1 value (~a random number)
-            int result = (int)range.OrderBy(s => Guid.NewGuid()).First();
-
-            return (int)result;
+            return range.OrderBy(s => Guid.NewGuid()).First();
         }
 
 

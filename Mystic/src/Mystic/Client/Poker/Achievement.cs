@@ -63,8 +63,7 @@ namespace Mystic.Client.Poker
             }
             // Earned achievements come first. OrderByDescending is stable, so each group keeps the
             // id order they were added in. The list is new, but its items are the same instances.
-            var orderedAchievements = _achievements.OrderByDescending(x => x.IsAchieved).ToList();
-            return orderedAchievements;
+            return _achievements.OrderByDescending(x => x.IsAchieved).ToList();
         }
 
     }

@@ -111,27 +111,24 @@ namespace Mystic.Client.Poker
                 decimal[] intervals = new decimal[] { 5000000, 1000000, 500000, 100000, 25000, 5000, 1000, 500, 100, 25, 5, 1 };
                 decimal value = this.Value;
 
-                var ret = new List<decimal>();
-                decimal interval;
+                var chips = new List<decimal>();
 
-                foreach (var inter in intervals)
+                foreach (var interval in intervals)
                 {
-                    interval = inter;
                     while ((value / interval) >= 1m)
                     {
-                        ret.Add(interval);
+                        chips.Add(interval);
                         value -= interval;
                     }
                 }
 
                 int xP = 0;
                 // The first chip sits at the bottom edge, one chip height up.
-                int yP = this.Height - 13;
+                int yP = this.Height - ChipHeight;
 
                 int distance = 1;
-                foreach (var returnValue in ret)
+                foreach (var interval in chips)
                 {
-                    interval = returnValue;
                     if (!this._isPostHand) gfx.DrawImage(_images[interval], new Point(xP, yP));
                     else gfx.DrawImage(_imagesLarge[interval], new Point(xP, yP));
 
@@ -150,10 +147,10 @@ namespace Mystic.Client.Poker
 
                 // Size depends on Value, so it is recomputed on every paint. The repaint that
                 // follows computes the same size and does not resize again.
-                this.Height = (distance * ret.Count) + ChipHeight;
+                this.Height = (distance * chips.Count) + ChipHeight;
                 // Width is the 17 px chip, a 10 px gap, and the measured text.
-                if (this._isPostHand) using (Font large = new Font("Rockwell Condensed", this.Font.Size + 6, FontStyle.Bold)) this.Width = 17 + 10 + (int)gfx.MeasureString("+" + Value.ToString("N0"), large).ToSize().Width;
-                else this.Width = 17 + 10 + (int)gfx.MeasureString(Value.ToString("N0"), this.Font).ToSize().Width;
+                if (this._isPostHand) using (Font large = new Font("Rockwell Condensed", this.Font.Size + 6, FontStyle.Bold)) this.Width = ChipWidth + 10 + gfx.MeasureString("+" + Value.ToString("N0"), large).ToSize().Width;
+                else this.Width = ChipWidth + 10 + gfx.MeasureString(Value.ToString("N0"), this.Font).ToSize().Width;
             }
             catch (Exception) { }
         }

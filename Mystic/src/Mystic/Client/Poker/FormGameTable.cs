@@ -65,7 +65,7 @@ namespace Mystic.Client.Poker
             // The handlers are attached in InitializeForm before this call, so the Connected and
             // SocketException events it raises reach this form. The message shown below is closed
             // by formGameTable_Connected.
-            ConnectionManager.Instance.tcp.ConnectToIP(Global.DestinationIP, 2777);
+            ConnectionManager.Instance.tcp.ConnectToIP(Global.DestinationIP, Global.GamePort);
             DisplayMessage(new WindowMessage("Connecting to Mystic Island Poker Server...", false, 0, false, 0, "squares", null));
         }
 
@@ -370,8 +370,7 @@ namespace Mystic.Client.Poker
         {
             foreach (KeyValuePair<int, PlayerFrame> ka in _playerFrames)
             {
-                PlayerFrame pf = ka.Value;
-                pf.Reset();
+                ka.Value.Reset();
             }
 
             foreach (KeyValuePair<int, PictureBox> ka in _board)
@@ -532,7 +531,7 @@ namespace Mystic.Client.Poker
         /// </summary>
         internal void ProcessSweep(string[] parameters)
         {
-            decimal potSize = (decimal)parameters[0].ToInt(0);
+            decimal potSize = parameters[0].ToInt(0);
 
             if (potSize > 0)
             {
@@ -811,23 +810,23 @@ namespace Mystic.Client.Poker
         /// </summary>
         private void DisplayMessage(WindowMessage wm)
         {
-            formMessage _messageForm = new formMessage();
+            formMessage messageForm = new formMessage();
             // MessageCompleted can be raised off the UI thread, so closing and the follow-up
             // action are marshalled with Invoke. The action is skipped once the table is disposed
             // or has no handle.
-            _messageForm.MessageCompleted += new EventHandler((s, e) =>
+            messageForm.MessageCompleted += new EventHandler((s, e) =>
             {
-                if (_messageForm == null)                    
+                if (messageForm == null)                    
                     return;
 
-                if (_messageForm.InvokeRequired)
+                if (messageForm.InvokeRequired)
                 {
                     if (wm.FadeOut)
                     {
-                        this.Invoke(new Action(() => _messageForm.FadeAway()));
+                        this.Invoke(new Action(() => messageForm.FadeAway()));
                     }
                     else
-                        this.Invoke(new Action(() => _messageForm.Close()));
+                        this.Invoke(new Action(() => messageForm.Close()));
                 }
 
                 if (wm.ClosedEventAction != null && !IsDisposed && IsHandleCreated)
@@ -838,53 +837,53 @@ namespace Mystic.Client.Poker
 
             if (!wm.AchievementMode)
             {
-                _messageForm.Message = wm.Message;
+                messageForm.Message = wm.Message;
             }
             else
-                _messageForm.DisplayAchievement(wm.Message.Split('+'));
+                messageForm.DisplayAchievement(wm.Message.Split('+'));
 
-            _messageForm.FadeOpacity = wm.Opacity;
-            _messageForm.FadeIn = wm.FadeIn;
-            _messageForm.FadeOut = wm.FadeOut;
+            messageForm.FadeOpacity = wm.Opacity;
+            messageForm.FadeIn = wm.FadeIn;
+            messageForm.FadeOut = wm.FadeOut;
 
             if (wm.CustomImage == null)
             {
-                _messageForm.SetImage(wm.ImageResourceKey);
-                _messageForm.VerticalAlignLabel();
+                messageForm.SetImage(wm.ImageResourceKey);
+                messageForm.VerticalAlignLabel();
             }
             else
             {
-                _messageForm.SetCustomImage(wm.CustomImage);
-                _messageForm.VerticalAlignLabel();
+                messageForm.SetCustomImage(wm.CustomImage);
+                messageForm.VerticalAlignLabel();
             }
 
-            _messageForm.SetYesNo(wm.IsBooleanRequest);
-            _messageForm.GradientStart = wm.GradientStart;
-            _messageForm.GradientFinish = wm.GradientFinish;
-            _messageForm.labelMessage.ForeColor = wm.LabelForeground;
+            messageForm.SetYesNo(wm.IsBooleanRequest);
+            messageForm.GradientStart = wm.GradientStart;
+            messageForm.GradientFinish = wm.GradientFinish;
+            messageForm.labelMessage.ForeColor = wm.LabelForeground;
 
             if (wm.MiniHand)
             {
-                _messageForm.SetMiniCards(wm.MiniCards);
-                _messageForm.labelMessage.Left = 2;
+                messageForm.SetMiniCards(wm.MiniCards);
+                messageForm.labelMessage.Left = 2;
             }
 
             if (wm.Sound != null && wm.Sound.Length > 0)
                 SoundLib.PlaySound(wm.Sound);
 
             if (wm.SecondsToDisplay > 0)
-                _messageForm.TimeOut = wm.SecondsToDisplay;
+                messageForm.TimeOut = wm.SecondsToDisplay;
 
             if (wm.ClosedEventAction != null)
-                _messageForm.PostAction = wm.ClosedEventAction;
+                messageForm.PostAction = wm.ClosedEventAction;
 
             // ShowDialog blocks until the message closes, so a modal form is only added to the
             // list afterwards.
             if (wm.IsModal)
             {
-                _messageForm.StartPosition = FormStartPosition.CenterParent;
+                messageForm.StartPosition = FormStartPosition.CenterParent;
 
-                _messageForm.ShowDialog(this);
+                messageForm.ShowDialog(this);
             }
             else
             {            
@@ -892,29 +891,29 @@ namespace Mystic.Client.Poker
                 {
                     if (wm.PlaceOnPlayerPosition > 0)
                     {
-                        _messageForm.StartPosition = FormStartPosition.Manual;
+                        messageForm.StartPosition = FormStartPosition.Manual;
                         Point pos = _playerFrames[Global.GetViewPosition(wm.PlaceOnPlayerPosition)].Location;
-                        _messageForm.Location = new Point(Location.X + pos.X, Location.Y + pos.Y);
-                        _messageForm.Show(this);
+                        messageForm.Location = new Point(Location.X + pos.X, Location.Y + pos.Y);
+                        messageForm.Show(this);
                     }
                     else
                     {
                         // Centred over the table, e.g. a width of 1024 and a message 300 wide give
                         // an X of Location.X + 362.
-                        _messageForm.Location = new Point(Location.X + (this.Width - _messageForm.Width) / 2, Location.Y + (this.Height - _messageForm.Height) / 2);
-                        _messageForm.StartPosition = FormStartPosition.Manual;
-                        _messageForm.Show(this);
+                        messageForm.Location = new Point(Location.X + (this.Width - messageForm.Width) / 2, Location.Y + (this.Height - messageForm.Height) / 2);
+                        messageForm.StartPosition = FormStartPosition.Manual;
+                        messageForm.Show(this);
                     }
                 }
                 else
                 {
-                    _messageForm.StartPosition = FormStartPosition.Manual;
-                    _messageForm.Location = wm.Location;
-                    _messageForm.Show(this);
+                    messageForm.StartPosition = FormStartPosition.Manual;
+                    messageForm.Location = wm.Location;
+                    messageForm.Show(this);
                 }
             }
 
-            _messageForms.Add(_messageForm);
+            _messageForms.Add(messageForm);
         }
 
         /// <summary>
@@ -1365,9 +1364,7 @@ namespace Mystic.Client.Poker
                 form = new formPlayerProfile();
             }
 
-            PlayerProfile pp = new PlayerProfile(profileData);
-            
-            form.Profile = pp;
+            form.Profile = new PlayerProfile(profileData);
             form.FadeIn = true;
             form.PopulateProfile();
             form.Location = new Point(Location.X + (this.Width - form.Width) / 2, Location.Y + (this.Height - form.Height) / 2);
@@ -1377,8 +1374,7 @@ namespace Mystic.Client.Poker
 
         internal void ProcessPrePlayActions(string[] actions)
         {
-            PrePlayActions ppa = new PrePlayActions(actions);
-            prePlayPanel.Actions = ppa;
+            prePlayPanel.Actions = new PrePlayActions(actions);
             prePlayPanel.Activate();
             prePlayPanel.Visible = true;
         }

@@ -122,7 +122,7 @@ namespace Mystic.Client.Poker
             {
                 ID = NetworkGameID;
                 Command = command;
-                Parameters = string.Join(Tools.Chr(177), parameters);
+                Parameters = string.Join(Tools.Chr(PrimarySeparator), parameters);
             } catch (Exception) { }
         }
         public PokerPacket(string RawData)
@@ -131,11 +131,11 @@ namespace Mystic.Client.Poker
             {
                 // A packet starts with the separator, so Data[0] is empty. Limiting the split to 4
                 // pieces keeps any separators inside the parameters.
-                string[] Data = RawData.Split(new char[] { Char.Parse(Tools.Chr(177)) }, 4);
-                ID = Data[1].ToString();
-                Command = Data[2].ToString();
-                Parameters = Data[3].ToString();
-                Parameters = Parameters.TrimEnd('\t', Char.Parse(Tools.Chr(177)));
+                string[] Data = RawData.Split(new char[] { Char.Parse(Tools.Chr(PrimarySeparator)) }, 4);
+                ID = Data[1];
+                Command = Data[2];
+                Parameters = Data[3];
+                Parameters = Parameters.TrimEnd('\t', Char.Parse(Tools.Chr(PrimarySeparator)));
             } catch (Exception) { }
         }
 
@@ -147,8 +147,7 @@ namespace Mystic.Client.Poker
             {
                 // Empty entries are dropped, so a blank parameter shifts the later ones down. With
                 // no parameters at all, the result is null rather than an empty list.
-                List<string> result = new List<string>(Parameters.Split(new char[] { Char.Parse(Tools.Chr(177)) }, StringSplitOptions.RemoveEmptyEntries));
-                return result;
+                return new List<string>(Parameters.Split(new char[] { Char.Parse(Tools.Chr(PrimarySeparator)) }, StringSplitOptions.RemoveEmptyEntries));
             }
         }
         public List<string> Params(char delimiter)
@@ -157,11 +156,10 @@ namespace Mystic.Client.Poker
                 return null;
             else
             {
-                List<string> result = new List<string>(Parameters.Split(new char[] { delimiter }, StringSplitOptions.RemoveEmptyEntries));
-                return result;
+                return new List<string>(Parameters.Split(new char[] { delimiter }, StringSplitOptions.RemoveEmptyEntries));
             }
         }
-        public override void BuildParameters(params string[] parameters) { Parameters = string.Join(Tools.Chr(177), parameters); }
-        public override string ToString() { return Char.Parse(Tools.Chr(177)) + NetworkGameID + Char.Parse(Tools.Chr(177)) + Command + Char.Parse(Tools.Chr(177)) + Parameters + Char.Parse(Tools.Chr(177)); }
+        public override void BuildParameters(params string[] parameters) { Parameters = string.Join(Tools.Chr(PrimarySeparator), parameters); }
+        public override string ToString() { return Char.Parse(Tools.Chr(PrimarySeparator)) + NetworkGameID + Char.Parse(Tools.Chr(PrimarySeparator)) + Command + Char.Parse(Tools.Chr(PrimarySeparator)) + Parameters + Char.Parse(Tools.Chr(PrimarySeparator)); }
     }
 }

@@ -97,8 +97,7 @@ namespace Mystic.Client.Poker {
             }
             try
             {
-                string Historystring = ChatHistory[ChatHistoryIndex];
-                return Historystring;
+                return ChatHistory[ChatHistoryIndex];
             }
             catch (Exception)
             {

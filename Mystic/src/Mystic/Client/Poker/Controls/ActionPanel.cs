@@ -82,8 +82,8 @@ namespace Mystic.Client.Poker.Controls
             this.betSlider.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("betSlider.OcxState")));
             this.betSlider.Size = new System.Drawing.Size(209, 18);
             this.betSlider.TabIndex = 9;
-            this.betSlider.MouseMoveEvent += new AxvcSLIDERCTL.__vcSLIDER_MouseMoveEventHandler(this.axvcSLIDER1_MouseMoveEvent);
-            this.betSlider.MouseUpEvent += new AxvcSLIDERCTL.__vcSLIDER_MouseUpEventHandler(this.axvcSLIDER1_MouseUpEvent);
+            this.betSlider.MouseMoveEvent += new AxvcSLIDERCTL.__vcSLIDER_MouseMoveEventHandler(this.betSlider_MouseMoveEvent);
+            this.betSlider.MouseUpEvent += new AxvcSLIDERCTL.__vcSLIDER_MouseUpEventHandler(this.betSlider_MouseUpEvent);
             // 
             // buttonCheck
             // 
@@ -215,7 +215,7 @@ namespace Mystic.Client.Poker.Controls
         private decimal minimumBet = 0m;
         private decimal maxChips = 0m;
 
-        private void axvcSLIDER1_MouseUpEvent(object sender, __vcSLIDER_MouseUpEvent e)
+        private void betSlider_MouseUpEvent(object sender, __vcSLIDER_MouseUpEvent e)
         {
             UpdateRaiseButton();
         }
@@ -234,10 +234,10 @@ namespace Mystic.Client.Poker.Controls
                 if (MinMaxSettings == null) { return; }
                 decimal denom = MinMaxSettings.SliderInterval;
 
-                decimal rounded = (Math.Round((decimal)betSlider.Value / denom) * denom);
+                decimal rounded = (Math.Round(betSlider.Value / denom) * denom);
                 // A zero SliderInterval or MinimumBet throws here. The catch then leaves the
                 // button and SelectedRaise as they were.
-                decimal remainder = ((decimal)betSlider.Max % MinimumBet);
+                decimal remainder = (betSlider.Max % MinimumBet);
 
                 // Values in the last partial step jump to all-in. With Max 1050 and MinimumBet 100
                 // the remainder is 50, so anything above 1000 becomes MaximumChips.
@@ -290,7 +290,7 @@ namespace Mystic.Client.Poker.Controls
             set { maxChips = value; }
         }
 
-        private void axvcSLIDER1_MouseMoveEvent(object sender, __vcSLIDER_MouseMoveEvent e)
+        private void betSlider_MouseMoveEvent(object sender, __vcSLIDER_MouseMoveEvent e)
         {
             // Updates only while the left button (mask 1) is held, so hovering does not move the
             // selection.
@@ -317,9 +317,9 @@ namespace Mystic.Client.Poker.Controls
                 // minimum bet.
                 betSlider.Value = betSlider.Min;
 
-                if ((decimal)betSlider.Max > max)
+                if (betSlider.Max > max)
                 {
-                    if ((decimal)betSlider.Max - max == (decimal)betSlider.Min)
+                    if (betSlider.Max - max == betSlider.Min)
                         betSlider.Max = (int)max;
                 }
                 UpdateRaiseButton();
