@@ -102,9 +102,7 @@ namespace Mystic.ComProxy
             catch (Exception ex)
             {
                 // The event is null when no COM client has connected a sink.
-                bool t = GameLaunchError != null;
-
-                if (t)
+                if (GameLaunchError != null)
                 {
                     if (ex.InnerException != null)
                     {
